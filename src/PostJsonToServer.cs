@@ -10,7 +10,7 @@ public class PostJsonToServer : MonoBehaviour
 {
 
     //這個是PositAPI要傳輸的地址
-    private string PostUrl = "http://203.0.113.10/api/data";
+    public string PostUrl = "http://203.0.113.10/api/data";
     // Use this for initialization
     void Start()
     {
