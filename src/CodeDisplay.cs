@@ -67,8 +67,8 @@ public class CodeDisplay : MonoBehaviour {
     void OnDisable()
     {
         Debug.Log("PrintOnDisable: script was disabled");
-        Image m_image=GetComponentInChildren<Image>();
-        Text ma_text=GetComponentInChildren<Text>();
+        Image m_image=GetComponentInChildren<Image>(true);
+        Text ma_text=GetComponentInChildren<Text>(true);
         m_image.sprite=null;
         ma_text.text=string.Empty;
 
