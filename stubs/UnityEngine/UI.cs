@@ -41,9 +41,7 @@ namespace UnityEngine.UI
         public enum Direction
         {
             LeftToRight,
-            RightToLeft,
-            BottomToTop,
-            TopToBottom
+            BottomToTop
         }
 
         public Direction direction;
