@@ -75,4 +75,19 @@ public class ScanTests : PlayerTest
         Assert.False(target.GetComponent<DefaultTrackableEventHandler>().TargetTracking);
         Assert.False(card.enabled);
     }
+
+    [Fact]
+    public void CardsComingIntoViewWhileARIsOffAreNotRecognised()
+    {
+        OpenSet("Set03");
+        Do("show Set05");
+        Assert.Equal(3, BaseGameData.NowQuestion);
+        Assert.Contains("ChooseQuestionGroup/CardSetName \"函數1\"", Player.Screen());
+        Assert.Equal(new[] { "登入遊戲", "AR掃描成功,題組:函數1" }, Posted());
+
+        Do("click End", "click List", "show Set05");
+        Assert.False(Find("ChooseQuestionGroup").activeSelf);
+        Do("click CloseList", "show Set05");
+        Assert.Equal("AR掃描成功,題組:函數3", Posted().Last());
+    }
 }

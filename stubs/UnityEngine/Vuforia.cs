@@ -44,9 +44,12 @@ namespace Vuforia
             return handlers.Remove(handler);
         }
 
-        // host: the camera reports this target's new status
+        // host: the camera reports this target's new status; while it is off a card coming into view
+        // is not recognised, but a card leaving is still reported lost
         public void OnTrackerUpdate(Status newStatus)
         {
+            if (newStatus != Status.NOT_FOUND && !(VuforiaBehaviour.Instance && VuforiaBehaviour.Instance.enabled))
+                return;
             Status previousStatus = status;
             status = newStatus;
             foreach (ITrackableEventHandler handler in handlers.ToArray())
