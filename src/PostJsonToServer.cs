@@ -27,7 +27,7 @@ public class PostJsonToServer : MonoBehaviour
         byte[] myData = System.Text.Encoding.UTF8.GetBytes(_JLogString);
 
         //模擬 POST
-        UnityWebRequest www = new UnityWebRequest(PostUrl, "POST");
+        using UnityWebRequest www = new UnityWebRequest(PostUrl, "POST");
         www.SetRequestHeader("Content-Type", "application/json");
         www.uploadHandler = (UploadHandler)new UploadHandlerRaw(myData);
 

@@ -1,4 +1,5 @@
 // Stand-in for Unity's UnityEngine.Networking: a real HTTP request through HttpClient.
+using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -15,12 +16,13 @@ namespace UnityEngine.Networking
         public UploadHandlerRaw(byte[] data) { this.data = data; }
     }
 
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         static readonly HttpClient client = new HttpClient();
         readonly string url;
         readonly string method;
         readonly Dictionary<string, string> headers = new Dictionary<string, string>();
+        HttpRequestMessage request;
 
         public UploadHandler uploadHandler;
         public bool isNetworkError { get; private set; }
@@ -42,7 +44,7 @@ namespace UnityEngine.Networking
         public AsyncOperation SendWebRequest()
         {
             AsyncOperation operation = new AsyncOperation();
-            HttpRequestMessage request = new HttpRequestMessage(new HttpMethod(method), url);
+            request = new HttpRequestMessage(new HttpMethod(method), url);
             if (uploadHandler != null)
                 request.Content = new ByteArrayContent(uploadHandler.data);
             foreach (var header in headers)
@@ -70,6 +72,12 @@ namespace UnityEngine.Networking
                 operation.isDone = true;
             });
             return operation;
+        }
+
+        // Releases the request and its body.
+        public void Dispose()
+        {
+            request?.Dispose();
         }
     }
 }
