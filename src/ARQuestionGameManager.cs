@@ -49,10 +49,10 @@ public class ARQuestionGameManager : MonoBehaviour {
         ChooseQuestionGroup.SetActive(true);
         ScanHint.SetActive(false);
         //Log(AR掃描成功名稱)
-        int x = BaseGameData.NowQuestion;
+        int m_nowQ = BaseGameData.NowQuestion;
         // NowQuestion must be a valid index into CardSetData before this runs.
-        string y = BaseGameData.CardSetData[x].CardSetName;
-        BaseGameData.NowPoater.PostToServer("AR掃描成功,題組:"+y);//傳
+        string m_cardSetName = BaseGameData.CardSetData[m_nowQ].CardSetName;
+        BaseGameData.NowPoater.PostToServer("AR掃描成功,題組:"+m_cardSetName);//傳
     }
     //題目結束
     public void QuestionEnd()
