@@ -70,7 +70,7 @@ public class PuzzleOver : MonoBehaviour {
                  AnsRight = false;
             }
             
-            CheckRepeitCard(m_child.gameObject);
+            CheckRepetCard(m_child.gameObject);
             return;
 
         }else
@@ -84,7 +84,7 @@ public class PuzzleOver : MonoBehaviour {
         }
     }
     //判斷式是否為重複條件敘述卡
-    private void CheckRepeitCard(GameObject _child)
+    private void CheckRepetCard(GameObject _child)
     {
         Sprite child_sprite=_child.GetComponent<Image>().sprite;
         string m_spriteName=string.Empty;

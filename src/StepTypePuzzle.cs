@@ -17,7 +17,7 @@ public class StepTypePuzzle : MonoBehaviour
     PuzzleOver[] PuzzleOvers;//配合題的題槽Script
     Vector2[] PuzzleOversPos;
 
-    int PepetCardSlot;//被配合題 拉到題槽中重複的的題槽
+    int RepetCardSlot;//被配合題 拉到題槽中重複的的題槽
     int ActivePuzzleOverCount;//當次配合題啟動的題槽數量
 
     public bool CheckFinished;
@@ -203,12 +203,12 @@ public class StepTypePuzzle : MonoBehaviour
             {
                 // Only the first repeated slot is used. Because 99 marks no repeat, there must be
                 // fewer than 99 slots.
-                PepetCardSlot = i;
+                RepetCardSlot = i;
                 break;
             }
             else
             {
-                PepetCardSlot = 99;//99就表示沒有重複
+                RepetCardSlot = 99;//99就表示沒有重複
             }
         }
         MoveRepetCardSlot();
@@ -216,7 +216,7 @@ public class StepTypePuzzle : MonoBehaviour
 
     void MoveRepetCardSlot()//將有重複的題槽開始往下的題槽做位移
     {
-        if (PepetCardSlot == 99)//如果沒有重複就將位子重置
+        if (RepetCardSlot == 99)//如果沒有重複就將位子重置
         {
             for (int i = 0; i < PuzzleOvers.Length; i++)
             {
@@ -229,7 +229,7 @@ public class StepTypePuzzle : MonoBehaviour
             // example, a repeat at slot 2 shifts slots 2 and later to home x + 40.
             for (int i = 0; i < PuzzleOvers.Length; i++)//如果有重複就把拉到重複題槽得題目及其往下的題槽位子 做偏移
             {
-                if (i >= PepetCardSlot)
+                if (i >= RepetCardSlot)
                 {
                     Vector2 _v = PuzzleOversPos[i];
                     _v.x += 40;
