@@ -29,7 +29,7 @@ public class PostJsonToServer : MonoBehaviour
         //模擬 POST
         using UnityWebRequest www = new UnityWebRequest(PostUrl, "POST");
         www.SetRequestHeader("Content-Type", "application/json");
-        www.uploadHandler = (UploadHandler)new UploadHandlerRaw(myData);
+        www.uploadHandler = new UploadHandlerRaw(myData);
 
         //開始上傳
         yield return www.SendWebRequest();

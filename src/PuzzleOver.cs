@@ -120,7 +120,6 @@ public class PuzzleOver : MonoBehaviour {
     int GetOtherCount(Transform _other)
     {
         // Throws if the child has no Puzzle component.
-        int ret = _other.GetComponent<Puzzle>().PuzzleCount;
-        return ret;
+        return _other.GetComponent<Puzzle>().PuzzleCount;
     }
 }

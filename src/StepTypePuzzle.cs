@@ -195,7 +195,6 @@ public class StepTypePuzzle : MonoBehaviour
 
     void CheckRepetCardSlot()//檢查是否拉配合題到了已經拉到題槽裡的題槽(將這個題槽做個標記)
     {
-        int _havedObjCount = 0;
         for (int i = 0; i < PuzzleOvers.Length; i++)
         {
             bool _repetCard = PuzzleOvers[i].IsRepetCard;
